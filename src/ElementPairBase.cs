@@ -1,0 +1,61 @@
+using System;
+
+/// <summary>
+/// Holds two elements that define equality and hashing for the pair. Subclasses build points and
+/// constants from encodings.
+/// </summary>
+internal abstract class ElementPairBase
+{
+	internal Element first;
+	internal Element second;
+	public abstract Point CreateFromFields(Encoding x, Encoding y, bool flag);
+	public abstract Point CreateFromBytes(byte[] data);
+	public abstract Element GetConstant(Encoding value);
+	protected ElementPairBase()
+	{
+	}
+	public Element GetFirst()
+	{
+		return this.first;
+	}
+	public Element GetSecond()
+	{
+		return this.second;
+	}
+	/// <summary>
+	/// Compares both parts by value, so pairs built separately from the same two elements are
+	/// equal.
+	/// </summary>
+	protected bool HasSameParts(ElementPairBase other)
+	{
+		return this.first.Equals(other.first) && this.second.Equals(other.second);
+	}
+	public override bool Equals(object obj)
+	{
+		bool result;
+		if (obj == this)
+		{
+			result = true;
+		}
+		else
+		{
+			ElementPairBase pair = obj as ElementPairBase;
+			if (pair == null)
+			{
+				result = false;
+			}
+			else
+			{
+				result = this.HasSameParts(pair);
+			}
+		}
+		return result;
+	}
+	/// <summary>
+	/// Built from the same two parts Equals compares, so equal pairs always hash equally.
+	/// </summary>
+	public override int GetHashCode()
+	{
+		return this.first.GetHashCode() ^ this.second.GetHashCode();
+	}
+}
