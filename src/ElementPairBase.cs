@@ -11,6 +11,10 @@ internal abstract class ElementPairBase
 	public abstract Point CreateFromFields(Encoding x, Encoding y, bool flag);
 	public abstract Point CreateFromBytes(byte[] data);
 	public abstract Element GetConstant(Encoding value);
+	/// <summary>
+	/// The curve's point at infinity.
+	/// </summary>
+	public abstract Point __n867f4b3cd756c59f992664b5();
 	protected ElementPairBase()
 	{
 	}
