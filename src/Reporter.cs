@@ -38,7 +38,7 @@ namespace Ixledor.Analytics
 		{
 			this.utmCode = utmCode;
 			this.queue = queue;
-			if (queue && File.Exists(Reporter.QueueFile()))
+			if (queue)
 			{
 				try
 				{
