@@ -61,7 +61,7 @@ namespace Ixledor.Analytics
 		public abstract void ReportEvent(string category, string action, string label, int? value, Dictionary<string, string> parameters, Reporter.ReportSource source);
 		public abstract void ReportVariable(string name, string category, string label, Dictionary<string, string> parameters, Reporter.ReportSource source);
 		protected abstract void SendReportsInQueue();
-		private static string QueueFile()
+		internal static string QueueFile()
 		{
 			return Path.Combine(Directories.Cache(Product.aez), "reports.xml");
 		}

@@ -1,5 +1,4 @@
 using Ixledor.Analytics;
-using Ixledor.Library;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,10 +36,6 @@ public sealed class ReportingTests : IDisposable
 	{
 		return Strings.act(-1212911901) + count + Strings.act(-1212911869);
 	}
-	private static string QueueFile()
-	{
-		return Path.Combine(Directories.Cache(Product.aez), "reports.xml");
-	}
 	/// <summary>
 	/// Reads the queue once a save after the given write time has begun: a read that starts
 	/// earlier would hold the file and make the save fail.
@@ -49,11 +44,11 @@ public sealed class ReportingTests : IDisposable
 	{
 		for (int i = 0; i < 100; i++)
 		{
-			if (File.GetLastWriteTimeUtc(ReportingTests.QueueFile()) != written)
+			if (File.GetLastWriteTimeUtc(Reporter.QueueFile()) != written)
 			{
 				try
 				{
-					using (FileStream stream = File.OpenRead(ReportingTests.QueueFile()))
+					using (FileStream stream = File.OpenRead(Reporter.QueueFile()))
 					{
 						return (List<ReportElement>)ReportingTests.serializer.Deserialize(stream);
 					}
@@ -137,10 +132,10 @@ public sealed class ReportingTests : IDisposable
 	{
 		int port = new Uri(this.tracker.Address).Port;
 		this.tracker.Dispose();
-		DateTime written = File.GetLastWriteTimeUtc(ReportingTests.QueueFile());
+		DateTime written = File.GetLastWriteTimeUtc(Reporter.QueueFile());
 		new Reporter2(true).ReportEvent("lost1", "act1", null, null, null, Reporter.ReportSource.APPLICATION);
 		Assert.Contains("lost1", HttpUtility.UrlDecode(Assert.Single(ReportingTests.SavedQueueAfter(written)).url));
-		written = File.GetLastWriteTimeUtc(ReportingTests.QueueFile());
+		written = File.GetLastWriteTimeUtc(Reporter.QueueFile());
 		using (Tracker back = new Tracker(port))
 		{
 			new Reporter2(true).ReportEvent("next1", "act1", null, null, null, Reporter.ReportSource.APPLICATION);
@@ -157,11 +152,11 @@ public sealed class ReportingTests : IDisposable
 		ReportElement old = new ReportElement();
 		old.url = this.tracker.Address + "old1";
 		old.time = DateTime.UtcNow.AddDays(-8.0);
-		using (FileStream stream = File.Create(ReportingTests.QueueFile()))
+		using (FileStream stream = File.Create(Reporter.QueueFile()))
 		{
 			ReportingTests.serializer.Serialize(stream, new List<ReportElement> { old });
 		}
-		DateTime written = File.GetLastWriteTimeUtc(ReportingTests.QueueFile());
+		DateTime written = File.GetLastWriteTimeUtc(Reporter.QueueFile());
 		new Reporter2(true).ReportEvent("new1", "act1", null, null, null, Reporter.ReportSource.APPLICATION);
 		Assert.Contains("new1", this.Hit(1));
 		Assert.Empty(ReportingTests.SavedQueueAfter(written));
