@@ -71,6 +71,10 @@ internal sealed class CurvePoint : PointBase
 	}
 	public override Point Negate()
 	{
+		if (this.bsn())
+		{
+			return this;
+		}
 		// The negation keeps x and replaces y with x + y.
 		return new CurvePoint(this.aen, this.aep, this.aep.__nb6c07105b43fe1678e3fa02a(this.aeq), this.aeo);
 	}

@@ -31,6 +31,7 @@ internal sealed partial class Reporter2 : Reporter
 	private static double minimumSpeed = 0.5;
 	private static Random random = new Random();
 	private static object counterLock = new object();
+	private readonly object flushLock = new object();
 	/// <summary>
 	/// Each report runs on its own new thread. A failure to start that thread is swallowed, so
 	/// reporting never throws back to the caller.
@@ -187,7 +188,8 @@ internal sealed partial class Reporter2 : Reporter
 	{
 		Dictionary<string, object> data = new Dictionary<string, object>();
 		data.Add(Strings.act(-1212912212), this.GetSourceName(source));
-		data.Add(Strings.act(-1212912176), title);
+		// The title goes URL-encoded, as SendEvent's does, since ReportData decodes it.
+		data.Add(Strings.act(-1212912176), HttpUtility.UrlEncode(title));
 		data.Add(Strings.act(-1212912165), Strings.act(-1212912178));
 		this.ReportData(GetTrackerName(source), data, parameters);
 	}
@@ -245,8 +247,12 @@ internal sealed partial class Reporter2 : Reporter
 	}
 	private static string GetRandomNumber()
 	{
-		// Next(2147483647) yields 0 to 2147483646, so the value is never negative.
-		return Reporter2.random.Next(2147483647).ToString();
+		// Next(2147483647) yields 0 to 2147483646, so the value is never negative. Random is not
+		// thread-safe, and reports build their URLs on their own threads.
+		using (new SmartLock("GetRandomNumber", Reporter2.random))
+		{
+			return Reporter2.random.Next(2147483647).ToString();
+		}
 	}
 	/// <summary>
 	/// Expired reports are dropped before any send. The queue is flushed only when the speed is
@@ -407,7 +413,10 @@ internal sealed partial class Reporter2 : Reporter
 			text = Strings.act(-1212911955);
 		}
 		// DISPATCH and APPLICATION keep separate visit counters, and other sources always send 1.
-		// With no counter file, ReadCounter gives 1, so the first report sends 2 and stores 2.
+		// With no counter file, ReadCounter gives 1, so the first report sends 2 and stores 2. The
+		// lock is held from the read to the end of the report, so reports on other threads cannot
+		// take the same count.
+		using SmartLock counterSmartLock = new SmartLock("ReportData", Reporter2.counterLock);
 		int num = 1;
 		if (source == Strings.act(-1212912207))
 		{
@@ -575,10 +584,11 @@ internal sealed partial class Reporter2 : Reporter
 	}
 	/// <summary>
 	/// The head item is read under the lock, but the request is made outside it, so other threads
-	/// can queue reports during a slow send.
+	/// can queue reports during a slow send. One flush runs at a time, so no report is sent twice.
 	/// </summary>
 	private void SendQueuedReports()
 	{
+		using SmartLock flushSmartLock = new SmartLock("SendQueuedReports", this.flushLock);
 		try
 		{
 			while (this.reportQueue.Count > 0)

@@ -18,6 +18,7 @@ public sealed class CurveTests
 		Assert.Equal(new Encoding("CB5CA2738FE300AACFB00B42A77B828D8A5C41EB", 16), twice.bso().__n01e6c90f92ec0ce2cc115243());
 		Assert.Equal(CurveTests.Hex(twice.Add(CurveTests.g)), CurveTests.Hex(CurveTests.g.Add(CurveTests.g.Add(CurveTests.g))));
 		Assert.True(CurveTests.g.Add(CurveTests.g.Negate()).bsn());
+		Assert.True(CurveTests.curve.__n867f4b3cd756c59f992664b5().Negate().bsn());
 	}
 	[Fact]
 	public void PointsOfTwoCurvesOrWithOneCoordinateAreRefused()
