@@ -23,7 +23,6 @@ internal sealed class CurvePoint : PointBase
 			FieldElement.azi(this.aep, this.aen.GetFirst());
 		}
 	}
-	[System.Runtime.CompilerServices.SpecialName]
 	protected internal override bool __ne39d95fefaba6c034b79a89d()
 	{
 		return this.bso().__n01e6c90f92ec0ce2cc115243().btt() != 0 && this.aet().__n50819ae1a73e053883ee3f53(this.bso().__n92efdd44c3720f0b9d5da735()).__n01e6c90f92ec0ce2cc115243().bto(0);

@@ -640,10 +640,8 @@ internal sealed partial class Reporter2 : Reporter
 		{
 		}
 	}
-	[Serializable]
 	private sealed partial class SharedThreadHolder
 	{
-		public static ThreadStart sharedThreadStart;
 		public static readonly Reporter2.SharedThreadHolder Instance = new Reporter2.SharedThreadHolder();
 		public SharedThreadHolder()
 		{
