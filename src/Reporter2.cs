@@ -247,11 +247,11 @@ internal sealed partial class Reporter2 : Reporter
 	}
 	private static string GetRandomNumber()
 	{
-		// Next(2147483647) yields 0 to 2147483646, so the value is never negative. Random is not
-		// thread-safe, and reports build their URLs on their own threads.
+		// Next(int.MaxValue) yields 0 to int.MaxValue - 1, so the value is never negative. Random is
+		// not thread-safe, and reports build their URLs on their own threads.
 		using (new SmartLock("GetRandomNumber", Reporter2.random))
 		{
-			return Reporter2.random.Next(2147483647).ToString();
+			return Reporter2.random.Next(int.MaxValue).ToString();
 		}
 	}
 	/// <summary>
@@ -289,11 +289,11 @@ internal sealed partial class Reporter2 : Reporter
 				try
 				{
 					IPv4InterfaceProperties iPv4Properties = networkInterface.GetIPProperties().GetIPv4Properties();
-					if (iPv4Properties != null && (long)iPv4Properties.Index == (long)((ulong)num))
+					if (iPv4Properties != null && iPv4Properties.Index == num)
 					{
 						try
 						{
-							return (double)networkInterface.Speed / 1048576.0;
+							return networkInterface.Speed / 1048576.0;
 						}
 						catch (Exception)
 						{
