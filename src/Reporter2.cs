@@ -320,17 +320,10 @@ internal sealed partial class Reporter2 : Reporter
 	{
 		try
 		{
-			SmartLock smartLock = new SmartLock(Strings.act(-1212912119), Reporter2.counterLock);
-			try
+			using (new SmartLock(Strings.act(-1212912119), Reporter2.counterLock))
+			using (StreamWriter streamWriter = new StreamWriter(Directories.Cache(Product.aez) + Strings.act(-1212912044) + counterName + Strings.act(-1212912060), false))
 			{
-				using (StreamWriter streamWriter = new StreamWriter(Directories.Cache(Product.aez) + Strings.act(-1212912044) + counterName + Strings.act(-1212912060), false))
-				{
-					streamWriter.Write(count.ToString());
-				}
-			}
-			finally
-			{
-				((IDisposable)smartLock).Dispose();
+				streamWriter.Write(count.ToString());
 			}
 		}
 		catch (Exception)
@@ -345,8 +338,7 @@ internal sealed partial class Reporter2 : Reporter
 	{
 		try
 		{
-			SmartLock smartLock = new SmartLock(Strings.act(-1212912049), Reporter2.counterLock);
-			try
+			using (new SmartLock(Strings.act(-1212912049), Reporter2.counterLock))
 			{
 				string text = Directories.Cache(Product.aez) + Strings.act(-1212912044) + counterName + Strings.act(-1212912060);
 				int result = 0;
@@ -361,10 +353,6 @@ internal sealed partial class Reporter2 : Reporter
 						return 1;
 					}
 				}
-			}
-			finally
-			{
-				((IDisposable)smartLock).Dispose();
 			}
 		}
 		catch (Exception)
@@ -594,8 +582,7 @@ internal sealed partial class Reporter2 : Reporter
 			while (this.reportQueue.Count > 0)
 			{
 				ReportElement reportElement = null;
-				SmartLock lockObject = new SmartLock(Strings.act(-1212913470), this.reportQueue);
-				try
+				using (new SmartLock(Strings.act(-1212913470), this.reportQueue))
 				{
 					// Count is checked again under the lock, since another thread may have emptied
 					// the queue after the loop test.
@@ -603,10 +590,6 @@ internal sealed partial class Reporter2 : Reporter
 					{
 						reportElement = this.reportQueue[0];
 					}
-				}
-				finally
-				{
-					((IDisposable)lockObject).Dispose();
 				}
 				if (reportElement == null)
 				{
@@ -617,14 +600,9 @@ internal sealed partial class Reporter2 : Reporter
 				try
 				{
 					this.SendRequest(reportElement.url, reportElement.browser);
-					lockObject = new SmartLock(Strings.act(-1212913436), this.reportQueue);
-					try
+					using (new SmartLock(Strings.act(-1212913436), this.reportQueue))
 					{
 						this.reportQueue.Remove(reportElement);
-					}
-					finally
-					{
-						((IDisposable)lockObject).Dispose();
 					}
 				}
 				catch (Exception)
