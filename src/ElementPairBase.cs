@@ -36,24 +36,16 @@ internal abstract class ElementPairBase
 	}
 	public override bool Equals(object obj)
 	{
-		bool result;
 		if (obj == this)
 		{
-			result = true;
+			return true;
 		}
-		else
+		ElementPairBase pair = obj as ElementPairBase;
+		if (pair == null)
 		{
-			ElementPairBase pair = obj as ElementPairBase;
-			if (pair == null)
-			{
-				result = false;
-			}
-			else
-			{
-				result = this.HasSameParts(pair);
-			}
+			return false;
 		}
-		return result;
+		return this.HasSameParts(pair);
 	}
 	/// <summary>
 	/// Built from the same two parts Equals compares, so equal pairs always hash equally.

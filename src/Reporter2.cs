@@ -160,23 +160,17 @@ internal sealed partial class Reporter2 : Reporter
 	/// </summary>
 	private string GetSourceName(Reporter.ReportSource source)
 	{
-		string sourceName;
 		switch (source)
 		{
 		case Reporter.ReportSource.APPLICATION:
-			sourceName = Strings.act(-1212912235);
-			break;
+			return Strings.act(-1212912235);
 		case Reporter.ReportSource.INSTALLER:
-			sourceName = Strings.act(-1212912249);
-			break;
+			return Strings.act(-1212912249);
 		case Reporter.ReportSource.DISPATCH:
-			sourceName = Strings.act(-1212912207);
-			break;
+			return Strings.act(-1212912207);
 		default:
-			sourceName = Strings.act(-1212912235);
-			break;
+			return Strings.act(-1212912235);
 		}
-		return sourceName;
 	}
 	private void SendNavigation(string page, string title, string label, Dictionary<string, string> parameters, Reporter.ReportSource source)
 	{
@@ -220,23 +214,18 @@ internal sealed partial class Reporter2 : Reporter
 	/// </summary>
 	private string EscapeValue(string value)
 	{
-		string result;
 		try
 		{
 			if (value == null)
 			{
-				result = null;
+				return null;
 			}
-			else
-			{
-				result = HttpUtility.UrlEncode(value.Replace('(', '[').Replace(')', ']').Replace(Strings.act(-1212912275), string.Empty));
-			}
+			return HttpUtility.UrlEncode(value.Replace('(', '[').Replace(')', ']').Replace(Strings.act(-1212912275), string.Empty));
 		}
 		catch (Exception)
 		{
-			result = null;
+			return null;
 		}
-		return result;
 	}
 	/// <summary>
 	/// Null, empty and one fixed sentinel string all count as empty.
@@ -275,7 +264,6 @@ internal sealed partial class Reporter2 : Reporter
 	/// </summary>
 	private static double GetBestInterfaceSpeed()
 	{
-		double result;
 		try
 		{
 			uint num;
@@ -309,8 +297,7 @@ internal sealed partial class Reporter2 : Reporter
 		catch (Exception)
 		{
 		}
-		result = 0.0;
-		return result;
+		return 0.0;
 	}
 	/// <summary>
 	/// The file is overwritten, not appended, so it always holds a single number. Errors are
@@ -552,23 +539,17 @@ internal sealed partial class Reporter2 : Reporter
 	/// </summary>
 	private static string GetTrackerName(Reporter.ReportSource source)
 	{
-		string text;
 		switch (source)
 		{
 		case Reporter.ReportSource.APPLICATION:
-			text = Strings.act(-1212913501);
-			break;
+			return Strings.act(-1212913501);
 		case Reporter.ReportSource.INSTALLER:
-			text = Strings.act(-1212913501);
-			break;
+			return Strings.act(-1212913501);
 		case Reporter.ReportSource.DISPATCH:
-			text = Strings.act(-1212913522);
-			break;
+			return Strings.act(-1212913522);
 		default:
-			text = Strings.act(-1212913501);
-			break;
+			return Strings.act(-1212913501);
 		}
-		return text;
 	}
 	/// <summary>
 	/// The head item is read under the lock, but the request is made outside it, so other threads
