@@ -14,7 +14,7 @@ internal abstract class ConfigurationBase : Entity
 	/// The source is resolved to a configuration here, so a source the factory cannot map fails at
 	/// construction, not later.
 	/// </summary>
-	protected ConfigurationBase(string name, bool flag, ConfigurationSource source) : base(flag)
+	protected ConfigurationBase(string name, bool isPrivate, ConfigurationSource source) : base(isPrivate)
 	{
 		if (name == null)
 		{
@@ -31,7 +31,7 @@ internal abstract class ConfigurationBase : Entity
 	/// <summary>
 	/// This overload leaves the source field null; only the configuration is kept.
 	/// </summary>
-	protected ConfigurationBase(string name, bool flag, Configuration configuration) : base(flag)
+	protected ConfigurationBase(string name, bool isPrivate, Configuration configuration) : base(isPrivate)
 	{
 		if (name == null)
 		{

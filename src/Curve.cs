@@ -19,9 +19,9 @@ internal sealed class Curve : ElementPairBase
 	{
 		return new FieldElement(this.curve.FromBigInteger(value.value));
 	}
-	public override Point CreateFromFields(Encoding x, Encoding y, bool flag)
+	public override Point CreateFromFields(Encoding x, Encoding y, bool compressed)
 	{
-		return new CurvePoint(this, this.GetConstant(x), this.GetConstant(y), flag);
+		return new CurvePoint(this, this.GetConstant(x), this.GetConstant(y), compressed);
 	}
 	/// <summary>
 	/// Reads the bytes that PointBase.GetEncoded writes; a first byte of 0x02 or 0x03 marks a

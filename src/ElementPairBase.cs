@@ -8,7 +8,7 @@ internal abstract class ElementPairBase
 {
 	internal Element first;
 	internal Element second;
-	public abstract Point CreateFromFields(Encoding x, Encoding y, bool flag);
+	public abstract Point CreateFromFields(Encoding x, Encoding y, bool compressed);
 	public abstract Point CreateFromBytes(byte[] data);
 	public abstract Element GetConstant(Encoding value);
 	/// <summary>

@@ -3,17 +3,17 @@
 /// </summary>
 internal abstract class Entity
 {
-	private readonly bool flag;
-	protected Entity(bool flag)
+	private readonly bool isPrivate;
+	protected Entity(bool isPrivate)
 	{
-		this.flag = flag;
+		this.isPrivate = isPrivate;
 	}
 	protected bool ady(Entity other)
 	{
-		return this.flag == other.flag;
+		return this.isPrivate == other.isPrivate;
 	}
 	public override int GetHashCode()
 	{
-		return this.flag.GetHashCode();
+		return this.isPrivate.GetHashCode();
 	}
 }

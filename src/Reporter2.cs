@@ -192,17 +192,17 @@ internal sealed partial class Reporter2 : Reporter
 		Dictionary<string, object> data = new Dictionary<string, object>();
 		data.Add(Strings.act(-1212912212), this.GetSourceName(source));
 		// Label is optional. The numeric value is appended only when present.
-		string text = Strings.act(-1212912137) + this.EscapeValue(category) + Strings.act(-1212914276) + this.EscapeValue(action);
+		string description = Strings.act(-1212912137) + this.EscapeValue(category) + Strings.act(-1212914276) + this.EscapeValue(action);
 		if (label != null)
 		{
-			text = text + Strings.act(-1212914276) + this.EscapeValue(label);
+			description = description + Strings.act(-1212914276) + this.EscapeValue(label);
 		}
-		text += Strings.act(-1212912136);
+		description += Strings.act(-1212912136);
 		if (value.HasValue)
 		{
-			text = text + Strings.act(-1212912160) + value.Value.ToString() + Strings.act(-1212912136);
+			description = description + Strings.act(-1212912160) + value.Value.ToString() + Strings.act(-1212912136);
 		}
-		data.Add(Strings.act(-1212912152), text);
+		data.Add(Strings.act(-1212912152), description);
 		data.Add(Strings.act(-1212912176), this.EscapeValue(category) + Strings.act(-1212912275) + this.EscapeValue(action) + Strings.act(-1212912275) + this.EscapeValue(label));
 		data.Add(Strings.act(-1212912165), Strings.act(-1212912178));
 		this.ReportEventData(GetTrackerName(source), data, parameters);
@@ -250,8 +250,8 @@ internal sealed partial class Reporter2 : Reporter
 	protected override void SendReportsInQueue()
 	{
 		this.RemoveExpiredReports();
-		double speedInGBs = Reporter2.GetBestInterfaceSpeed();
-		if (speedInGBs == 0.0 || speedInGBs >= Reporter2.minimumSpeed)
+		double speed = Reporter2.GetBestInterfaceSpeed();
+		if (speed == 0.0 || speed >= Reporter2.minimumSpeed)
 		{
 			new Thread(new ThreadStart(this.SendQueuedReports)).Start();
 		}
@@ -266,18 +266,18 @@ internal sealed partial class Reporter2 : Reporter
 	{
 		try
 		{
-			uint num;
+			uint interfaceIndex;
 			// GetBestInterface takes the address in network byte order. On little-endian machines,
 			// ToUInt32 over the raw address bytes keeps that order.
-			Reporter2.GetBestInterface(BitConverter.ToUInt32(IPAddress.Parse(Strings.act(-1212912101)).GetAddressBytes(), 0), out num);
+			Reporter2.GetBestInterface(BitConverter.ToUInt32(IPAddress.Parse(Strings.act(-1212912101)).GetAddressBytes(), 0), out interfaceIndex);
 			NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 			for (int i = 0; i < allNetworkInterfaces.Length; i++)
 			{
 				NetworkInterface networkInterface = allNetworkInterfaces[i];
 				try
 				{
-					IPv4InterfaceProperties iPv4Properties = networkInterface.GetIPProperties().GetIPv4Properties();
-					if (iPv4Properties != null && iPv4Properties.Index == num)
+					IPv4InterfaceProperties ipv4Properties = networkInterface.GetIPProperties().GetIPv4Properties();
+					if (ipv4Properties != null && ipv4Properties.Index == interfaceIndex)
 					{
 						try
 						{
@@ -327,11 +327,11 @@ internal sealed partial class Reporter2 : Reporter
 		{
 			using (new SmartLock(Strings.act(-1212912049), Reporter2.counterLock))
 			{
-				string text = Directories.Cache(Product.aez) + Strings.act(-1212912044) + counterName + Strings.act(-1212912060);
+				string path = Directories.Cache(Product.aez) + Strings.act(-1212912044) + counterName + Strings.act(-1212912060);
 				int result = 0;
-				if (File.Exists(text))
+				if (File.Exists(path))
 				{
-					using (StreamReader streamReader = new StreamReader(text))
+					using (StreamReader streamReader = new StreamReader(path))
 					{
 						if (int.TryParse(streamReader.ReadLine(), out result))
 						{
@@ -382,26 +382,26 @@ internal sealed partial class Reporter2 : Reporter
 		string source = (string)data[Strings.act(-1212912212)];
 		// The user is identified by a hash of uuid, not by the uuid itself.
 		string userHash = Math.Abs(this.uuid.GetHashCode()).ToString();
-		string text = Ixledor.Library.Registry.ReadString(RegistryHive.LocalMachine, Strings.act(-1212912499) + Product.aez, Strings.act(-1212912438));
-		if (string.IsNullOrEmpty(text))
+		string campaign = Ixledor.Library.Registry.ReadString(RegistryHive.LocalMachine, Strings.act(-1212912499) + Product.aez, Strings.act(-1212912438));
+		if (string.IsNullOrEmpty(campaign))
 		{
-			text = Strings.act(-1212911955);
+			campaign = Strings.act(-1212911955);
 		}
 		// DISPATCH and APPLICATION keep separate visit counters, and other sources always send 1.
 		// With no counter file, ReadCounter gives 1, so the first report sends 2 and stores 2. The
 		// lock is held from the read to the end of the report, so reports on other threads cannot
 		// take the same count.
 		using SmartLock counterSmartLock = new SmartLock("ReportData", Reporter2.counterLock);
-		int num = 1;
+		int visitCount = 1;
 		if (source == Strings.act(-1212912207))
 		{
-			num = this.ReadCounter(Strings.act(-1212911906)) + 1;
+			visitCount = this.ReadCounter(Strings.act(-1212911906)) + 1;
 		}
 		else
 		{
 			if (source == Strings.act(-1212912235))
 			{
-				num = this.ReadCounter(Strings.act(-1212911923)) + 1;
+				visitCount = this.ReadCounter(Strings.act(-1212911923)) + 1;
 			}
 		}
 		string visitPart = string.Concat(new object[]
@@ -409,21 +409,21 @@ internal sealed partial class Reporter2 : Reporter
 			Strings.act(-1212911881),
 			userHash,
 			Strings.act(-1212911901),
-			num,
+			visitCount,
 			Strings.act(-1212911869)
 		});
-		string campaignPart = Strings.act(-1212911819) + text + Strings.act(-1212911783) + HttpUtility.UrlEncode(title) + Strings.act(-1212911869);
+		string campaignPart = Strings.act(-1212911819) + campaign + Strings.act(-1212911783) + HttpUtility.UrlEncode(title) + Strings.act(-1212911869);
 		job.requestUrl = Strings.act(-1212911714) + Strings.act(-1212911698) + Reporter2.GetRandomNumber() + Strings.act(-1212911673) + HttpUtility.UrlEncode(tracker) + Strings.act(-1212911627) + HttpUtility.UrlEncode(title) + Strings.act(-1212911622) + source + Strings.act(-1212911640) + visitPart + campaignPart + Strings.act(-1212913634) + CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
 		// The counter is stored before the send, so it advances even if the request later fails.
 		if (source == Strings.act(-1212912207))
 		{
-			this.WriteCounter(num, Strings.act(-1212911906));
+			this.WriteCounter(visitCount, Strings.act(-1212911906));
 		}
 		else
 		{
 			if (source == Strings.act(-1212912235))
 			{
-				this.WriteCounter(num, Strings.act(-1212911923));
+				this.WriteCounter(visitCount, Strings.act(-1212911923));
 			}
 		}
 		// In queue mode, the URL is queued and a flush attempted. Otherwise it is sent at once on
@@ -444,14 +444,14 @@ internal sealed partial class Reporter2 : Reporter
 	{
 		Reporter2.BrowserReportJob job = new Reporter2.BrowserReportJob();
 		job.reporter = this;
-		string text;
-		if (Reporter2.IsEmpty(text = (string)data[Strings.act(-1212912176)]))
+		string title;
+		if (Reporter2.IsEmpty(title = (string)data[Strings.act(-1212912176)]))
 		{
-			text = string.Empty;
+			title = string.Empty;
 		}
 		else
 		{
-			text = HttpUtility.UrlDecode(text);
+			title = HttpUtility.UrlDecode(title);
 		}
 		string description;
 		if (Reporter2.IsEmpty(description = (string)data[Strings.act(-1212912152)]))
@@ -464,13 +464,13 @@ internal sealed partial class Reporter2 : Reporter
 		}
 		string source = (string)data[Strings.act(-1212912212)];
 		string userHash = Math.Abs(this.uuid.GetHashCode()).ToString();
-		string text2 = Ixledor.Library.Registry.ReadString(RegistryHive.LocalMachine, Strings.act(-1212912499) + Product.aez, Strings.act(-1212912438));
-		if (string.IsNullOrEmpty(text2))
+		string campaign = Ixledor.Library.Registry.ReadString(RegistryHive.LocalMachine, Strings.act(-1212912499) + Product.aez, Strings.act(-1212912438));
+		if (string.IsNullOrEmpty(campaign))
 		{
-			text2 = Strings.act(-1212911955);
+			campaign = Strings.act(-1212911955);
 		}
 		string visitPart = Strings.act(-1212911881) + userHash + Strings.act(-1212913652);
-		string campaignPart = Strings.act(-1212911819) + text2 + Strings.act(-1212911783) + HttpUtility.UrlEncode(text) + Strings.act(-1212911869);
+		string campaignPart = Strings.act(-1212911819) + campaign + Strings.act(-1212911783) + HttpUtility.UrlEncode(title) + Strings.act(-1212911869);
 		job.requestUrl = Strings.act(-1212911714) + Strings.act(-1212911698) + Reporter2.GetRandomNumber() + Strings.act(-1212911673) + HttpUtility.UrlEncode(tracker) + Strings.act(-1212913628) + HttpUtility.UrlEncode(description) + Strings.act(-1212911622) + source + Strings.act(-1212911640) + visitPart + campaignPart + Strings.act(-1212913634) + CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
 		if (this.queue)
 		{
@@ -486,15 +486,15 @@ internal sealed partial class Reporter2 : Reporter
 	/// </summary>
 	private string GetUserAgent(string browser)
 	{
-		OperatingSystem oSVersion = Environment.OSVersion;
-		Version version = oSVersion.Version;
-		string text = string.Empty;
-		if (oSVersion.Platform == PlatformID.Win32Windows)
+		OperatingSystem osVersion = Environment.OSVersion;
+		Version version = osVersion.Version;
+		string platform = string.Empty;
+		if (osVersion.Platform == PlatformID.Win32Windows)
 		{
-			text = Strings.act(-1212913572);
-			text = string.Concat(new object[]
+			platform = Strings.act(-1212913572);
+			platform = string.Concat(new object[]
 			{
-				text,
+				platform,
 				Strings.act(-1212912380),
 				version.Major,
 				Strings.act(-1212915407),
@@ -503,12 +503,12 @@ internal sealed partial class Reporter2 : Reporter
 		}
 		else
 		{
-			if (oSVersion.Platform == PlatformID.Win32NT)
+			if (osVersion.Platform == PlatformID.Win32NT)
 			{
-				text = Strings.act(-1212913598);
-				text = string.Concat(new object[]
+				platform = Strings.act(-1212913598);
+				platform = string.Concat(new object[]
 				{
-					text,
+					platform,
 					Strings.act(-1212912380),
 					version.Major,
 					Strings.act(-1212915407),
@@ -517,7 +517,7 @@ internal sealed partial class Reporter2 : Reporter
 			}
 			else
 			{
-				text = Strings.act(-1212913549);
+				platform = Strings.act(-1212913549);
 			}
 		}
 		return string.Concat(new object[]
@@ -526,9 +526,9 @@ internal sealed partial class Reporter2 : Reporter
 			Strings.act(-1212912275),
 			Host.brl().brp(),
 			Strings.act(-1212913556),
-			text,
+			platform,
 			Strings.act(-1212913515),
-			string.IsNullOrEmpty(oSVersion.ServicePack) ? string.Empty : (Strings.act(-1212912380) + oSVersion.ServicePack + Strings.act(-1212913515)),
+			string.IsNullOrEmpty(osVersion.ServicePack) ? string.Empty : (Strings.act(-1212912380) + osVersion.ServicePack + Strings.act(-1212913515)),
 			Strings.act(-1212913507),
 			Environment.Version,
 			Strings.act(-1212912136)
